@@ -12,7 +12,7 @@ namespace FtpCientOCXLib
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
-    public interface _DFtpCientOCX
+    public interface _DFtpCientOCXDispatch
     {
 
         /// <summary>

@@ -61,6 +61,31 @@ namespace FtpCientOCXLib
             global::System.GC.SuppressFinalize(this);
 		}
 	}
+
+	internal sealed partial class _DFtpCientOCXEvents_EventProvider {
+		// Methods
+		public void Finalize() {
+			if (this.m_ConnectionPoint != null) {
+				foreach (_DFtpCientOCXEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers) {
+					this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+				}
+				global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+			}
+		}
+	}
+
+	/// <summary>
+	/// The control's event interface. The control declares no events, so it has no members.
+	/// </summary>
+	[ComImport, Guid("7C8B7808-C6CC-47EE-AF47-F10479514B42"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType((short)(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable))]
+	public interface _DFtpCientOCXEvents
+	{
+	}
+
+	[ComEventInterface(typeof(_DFtpCientOCXEvents), typeof(_DFtpCientOCXEvents_EventProvider)), ComVisible(false)]
+	public interface _DFtpCientOCXEvents_Event
+	{
+	}
  
     /// <summary>
     /// For a ComImport dual interface, the declaration order of members fixes their vtable slots.
