@@ -14,6 +14,7 @@ namespace FtpCientOCXLib
 	public class FtpCientOCXControl : FtpCientOCX, _DFtpCientOCXDispatch
 	{
 		// Fields
+		private static readonly string s_strLogDir = Path.Combine(AppContext.BaseDirectory, "Log");
 		private FtpClient m_FtpClient;
 		private bool m_bCreateLog;
 
@@ -128,20 +129,11 @@ namespace FtpCientOCXLib
 		/// </summary>
 		private bool Ftp(string strCall, string strArgs, Func<bool> call)
 		{
-			bool bResult;
-			try
-			{
-				bResult = this.m_FtpClient != null && call();
-			}
-			catch (Exception)
-			{
-				bResult = false;
-			}
+			bool bResult = this.m_FtpClient != null && Local(call);
 			if (this.m_bCreateLog && strCall != null)
 			{
-				string strLogDir = Path.Combine(AppContext.BaseDirectory, "Log");
-				Directory.CreateDirectory(strLogDir);
-				File.AppendAllText(Path.Combine(strLogDir, DateTime.Now.ToString("yyyyMMdd") + ".log"), DateTime.Now.ToString("HH:mm:ss") + " " + strCall + "(" + strArgs + ") " + bResult + Environment.NewLine);
+				Directory.CreateDirectory(s_strLogDir);
+				File.AppendAllText(Path.Combine(s_strLogDir, DateTime.Now.ToString("yyyyMMdd") + ".log"), DateTime.Now.ToString("HH:mm:ss") + " " + strCall + "(" + strArgs + ") " + bResult + Environment.NewLine);
 			}
 			return bResult;
 		}
@@ -194,6 +186,9 @@ namespace FtpCientOCXLib
 			return Local(() => { if (!File.Exists(LocalFile)) { return false; } File.Delete(LocalFile); return true; });
 		}
 
+		/// <summary>
+		/// Runs a call; false when it fails.
+		/// </summary>
 		private static bool Local(Func<bool> call)
 		{
 			try
@@ -214,12 +209,11 @@ namespace FtpCientOCXLib
 
 		public short DeleteLogFile(short nDayRange)
 		{
-			string strLogDir = Path.Combine(AppContext.BaseDirectory, "Log");
-			if (!Directory.Exists(strLogDir))
+			if (!Directory.Exists(s_strLogDir))
 			{
 				return 0;
 			}
-			return (short)DeleteFilesBefore(Directory.GetFiles(strLogDir, "*.log"), DateTime.Now.AddDays(-nDayRange));
+			return (short)DeleteFilesBefore(Directory.GetFiles(s_strLogDir, "*.log"), DateTime.Now.AddDays(-nDayRange));
 		}
 
 		public int RecFileSavePeriod(string szMonthOrDay, int delPeriod, string szDateToday, string szRootDir)

@@ -17,6 +17,7 @@ namespace FtpCientOCXLib.Tests
 	{
 		private readonly FtpServer m_Server;
 		private readonly string m_LocalDir = Directory.CreateTempSubdirectory().FullName;
+		private readonly string m_SavedDir = Directory.GetCurrentDirectory();
 
 		public ControlTests(FtpServer server)
 		{
@@ -25,6 +26,7 @@ namespace FtpCientOCXLib.Tests
 
 		public void Dispose()
 		{
+			Directory.SetCurrentDirectory(this.m_SavedDir);
 			Directory.Delete(this.m_LocalDir, true);
 		}
 
@@ -99,51 +101,35 @@ namespace FtpCientOCXLib.Tests
 		public void MakesChangesAndRemovesLocalFolders()
 		{
 			FtpCientOCX ftp = new FtpCientOCXControl();
-			string strSaved = Directory.GetCurrentDirectory();
-			try
-			{
-				Assert.Equal(this.m_LocalDir, ftp.LCD(this.m_LocalDir));
-				Assert.True(ftp.LMD("empty"));
-				Assert.True(Directory.Exists(Path.Combine(this.m_LocalDir, "empty")));
-				Assert.True(ftp.LRD("empty"));
-				Assert.False(ftp.LRD("empty"));
+			Assert.Equal(this.m_LocalDir, ftp.LCD(this.m_LocalDir));
+			Assert.True(ftp.LMD("empty"));
+			Assert.True(Directory.Exists(Path.Combine(this.m_LocalDir, "empty")));
+			Assert.True(ftp.LRD("empty"));
+			Assert.False(ftp.LRD("empty"));
 
-				Assert.True(ftp.LMD("full"));
-				File.WriteAllText(Path.Combine(this.m_LocalDir, "full", "a.txt"), "a");
-				Assert.False(ftp.LRD("full"));
-				Assert.True(ftp.LocalFolderDelete("full"));
-				Assert.False(Directory.Exists(Path.Combine(this.m_LocalDir, "full")));
-				Assert.Equal("", ftp.LCD("full"));
-			}
-			finally
-			{
-				Directory.SetCurrentDirectory(strSaved);
-			}
+			Assert.True(ftp.LMD("full"));
+			File.WriteAllText(Path.Combine(this.m_LocalDir, "full", "a.txt"), "a");
+			Assert.False(ftp.LRD("full"));
+			Assert.True(ftp.LocalFolderDelete("full"));
+			Assert.False(Directory.Exists(Path.Combine(this.m_LocalDir, "full")));
+			Assert.Equal("", ftp.LCD("full"));
 		}
 
 		[Fact]
 		public void FindsMovesAndDeletesLocalFiles()
 		{
 			FtpCientOCX ftp = new FtpCientOCXControl();
-			string strSaved = Directory.GetCurrentDirectory();
-			try
-			{
-				ftp.LCD(this.m_LocalDir);
-				File.WriteAllText("rec2.dat", "2");
-				File.WriteAllText("rec1.dat", "1");
-				Assert.Equal(Path.Combine(this.m_LocalDir, "rec1.dat"), ftp.LocalFileFind("rec*.dat"));
-				Assert.Equal("", ftp.LocalFileFind("none*.dat"));
+			ftp.LCD(this.m_LocalDir);
+			File.WriteAllText("rec2.dat", "2");
+			File.WriteAllText("rec1.dat", "1");
+			Assert.Equal(Path.Combine(this.m_LocalDir, "rec1.dat"), ftp.LocalFileFind("rec*.dat"));
+			Assert.Equal("", ftp.LocalFileFind("none*.dat"));
 
-				Assert.True(ftp.LocalFileMove("rec1.dat", "moved.dat"));
-				Assert.Equal("1", File.ReadAllText(Path.Combine(this.m_LocalDir, "moved.dat")));
-				Assert.False(ftp.LocalFileMove("rec1.dat", "again.dat"));
-				Assert.True(ftp.LocalDelete("moved.dat"));
-				Assert.False(ftp.LocalDelete("moved.dat"));
-			}
-			finally
-			{
-				Directory.SetCurrentDirectory(strSaved);
-			}
+			Assert.True(ftp.LocalFileMove("rec1.dat", "moved.dat"));
+			Assert.Equal("1", File.ReadAllText(Path.Combine(this.m_LocalDir, "moved.dat")));
+			Assert.False(ftp.LocalFileMove("rec1.dat", "again.dat"));
+			Assert.True(ftp.LocalDelete("moved.dat"));
+			Assert.False(ftp.LocalDelete("moved.dat"));
 		}
 
 		[Fact]
