@@ -132,8 +132,9 @@ namespace FtpCientOCXLib
 			bool bResult = this.m_FtpClient != null && Local(call);
 			if (this.m_bCreateLog && strCall != null)
 			{
+				DateTime now = DateTime.Now;
 				Directory.CreateDirectory(s_strLogDir);
-				File.AppendAllText(Path.Combine(s_strLogDir, DateTime.Now.ToString("yyyyMMdd") + ".log"), DateTime.Now.ToString("HH:mm:ss") + " " + strCall + "(" + strArgs + ") " + bResult + Environment.NewLine);
+				File.AppendAllText(Path.Combine(s_strLogDir, now.ToString("yyyyMMdd") + ".log"), now.ToString("HH:mm:ss") + " " + strCall + "(" + strArgs + ") " + bResult + Environment.NewLine);
 			}
 			return bResult;
 		}
