@@ -188,7 +188,7 @@ namespace FtpCientOCXLib
 		}
 
 		/// <summary>
-		/// Runs a call; false when it fails.
+		/// Runs a call; false when it throws.
 		/// </summary>
 		private static bool Local(Func<bool> call)
 		{
@@ -276,7 +276,7 @@ namespace FtpCientOCXLib
 
 		private static bool PostFileInfo(string strScheme, string strFileName, string strServerIPAddress, string strPageUrl, string strServerFilPath, string strCharSet, string strLocation)
 		{
-			try
+			return Local(() =>
 			{
 				Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
 				Encoding encoding = Encoding.GetEncoding(strCharSet);
@@ -287,11 +287,7 @@ namespace FtpCientOCXLib
 					content.Headers.ContentType.CharSet = strCharSet;
 					return client.Send(new HttpRequestMessage(HttpMethod.Post, strScheme + strServerIPAddress + strPageUrl) { Content = content }).IsSuccessStatusCode;
 				}
-			}
-			catch (Exception)
-			{
-				return false;
-			}
+			});
 		}
 	}
 }
