@@ -1,8 +1,5 @@
-using System;
-using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using FtpCientOCXLib;
 using Xunit;
 
 namespace FtpCientOCXLib.Tests
