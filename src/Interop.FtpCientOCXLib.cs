@@ -55,7 +55,7 @@ namespace FtpCientOCXLib
 		}
 
 		public void Dispose() {
-            this.Finalize();
+            this.ReleaseConnectionPoint();
             // Keeps the runtime from running the finalizer again once Dispose has done the
             // cleanup.
             global::System.GC.SuppressFinalize(this);
@@ -64,7 +64,11 @@ namespace FtpCientOCXLib
 
 	internal sealed partial class _DFtpCientOCXEvents_EventProvider {
 		// Methods
-		public void Finalize() {
+		~_DFtpCientOCXEvents_EventProvider() {
+			this.ReleaseConnectionPoint();
+		}
+
+		private void ReleaseConnectionPoint() {
 			if (this.m_ConnectionPoint != null) {
 				foreach (_DFtpCientOCXEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers) {
 					this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
