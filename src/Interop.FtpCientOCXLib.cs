@@ -37,7 +37,7 @@ namespace FtpCientOCXLib
             // The ComTypes version of FindConnectionPoint returns no HRESULT. A failing result,
             // such as the container having no point for this ID, is raised as a COMException.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref rIID, out connectionPoint);
-            this.m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+            this.m_ConnectionPoint = connectionPoint;
 
             // A new list is made on every Init, so sink helpers added before a repeated Init are
             // no longer held here.
